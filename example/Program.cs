@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using DalviRel.D.Services;
 using DalviRel.I.Services;
+using DalviRel.Servo;
+using Newtonsoft.Json;
 
 namespace DalviRel.Example
 {
@@ -32,6 +34,9 @@ namespace DalviRel.Example
                 Console.WriteLine("Motion " + string.Join(",", motion.MotionGUIDs) + " on " + string.Join(",", motion.DeviceIDs)
                     + " axis " + string.Join(",", motion.AxisIndexes) + ": " + string.Join(",", motion.MotionConfigs));
             }
+
+            var tracePara = new ControllerTraceParaDef { Name = "FeedbackPosition", DataType = TraceDataType.DT_double, ParaType = TraceParaType.AxisOutputData, AxisId = 1, Address = 100 };
+            Console.WriteLine("Trace " + tracePara.Info + ": " + tracePara.GetDataLen() + " bytes, " + JsonConvert.SerializeObject(tracePara));
         }
     }
 }

@@ -1,0 +1,6 @@
+namespace DalviRel.Interfaces
+{
+    public interface IDistinguishable
+    {
+    }
+}
