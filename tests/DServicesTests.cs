@@ -78,6 +78,12 @@ namespace DalviRel.Tests
             Assert.Equal(expected.AxisIndexes, actual.AxisIndexes);
             Assert.Equal(expected.MotionConfigs, actual.MotionConfigs);
             Directory.Delete(Path.GetDirectoryName(Path.GetDirectoryName(sFile)), true);
+
+            string sBareFile = Guid.NewGuid() + ".json";
+            saved.Save(sBareFile);
+            loaded.Load(sBareFile);
+            File.Delete(sBareFile);
+            Assert.Equal(expected.MotionGUIDs, loaded.Single().MotionGUIDs);
         }
     }
 }

@@ -61,7 +61,7 @@ namespace DalviRel.D.Services
             var sJsonString = JsonConvert.SerializeObject(motionRecordingHelper_);
             // Creates any missing folders on the path first, since WriteAllText will not create
             // them.
-            Directory.CreateDirectory(Path.GetDirectoryName(sFile));
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(sFile)));
 
             File.WriteAllText(sFile, sJsonString);
         }

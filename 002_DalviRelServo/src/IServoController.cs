@@ -366,8 +366,8 @@ namespace DalviRel.Servo
         /// 设置模拟信号输出
         /// </summary>
         /// <param name="iIO"></param>
-        /// <param name="bNewStat"></param>
-        void IOSetAnalogOut(int iIO, bool bNewStat);
+        /// <param name="usNewValue"></param>
+        void IOSetAnalogOut(int iIO, ushort usNewValue);
 
         /// <summary>
         /// 读取数字信号输出
@@ -381,7 +381,7 @@ namespace DalviRel.Servo
         /// </summary>
         /// <param name="iIO"></param>
         /// <returns></returns>
-        bool IOGetAnalogOut(int iIO);
+        ushort IOGetAnalogOut(int iIO);
 
         /// <summary>
         /// 读取数字信号输入
@@ -395,7 +395,7 @@ namespace DalviRel.Servo
         /// </summary>
         /// <param name="iIO"></param>
         /// <returns></returns>
-        bool IOGetAnalogIn(int iIO);
+        ushort IOGetAnalogIn(int iIO);
 
         /// <summary>
         /// 读取IO数据
