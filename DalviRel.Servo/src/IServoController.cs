@@ -45,7 +45,7 @@ namespace DalviRel.Servo
         /// </summary>
         void Dornemex_WriteInteger(int iID, int iValue, int iBankID);
         int Dornemex_ReadInteger(int iID, int iBankID);
-        void Dornemex_WriteReal(int iID, double iValue, int iBankID);
+        void Dornemex_WriteReal(int iID, double dValue, int iBankID);
         double Dornemex_ReadReal(int iID, int iBankID);
         int GetControlVersion();
         /// <summary>
